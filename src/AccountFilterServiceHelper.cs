@@ -5,7 +5,6 @@ using Kingdee.BOS;
 using Kingdee.BOS.Core;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.BOS.Orm;
-using Kingdee.BOS.Util;
 
 using Kingdee.K3.FIN.Core;
 using Kingdee.K3.FIN.Core.Object.GL;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Kingdee.BOS;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.BOS.Orm;
-using Kingdee.BOS.Util;
 
 using Kingdee.K3.FIN.Core;
 using Kingdee.K3.FIN.Core.Object;

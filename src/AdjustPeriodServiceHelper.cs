@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Kingdee.BOS;
 using Kingdee.BOS.Core.List;
 using Kingdee.BOS.Orm.DataEntity;
-using Kingdee.BOS.Orm.Metadata.DataEntity;
 using Kingdee.K3.FIN.Contracts;
 
 namespace Kingdee.K3.FIN.ServiceHelper

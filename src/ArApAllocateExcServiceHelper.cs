@@ -6,7 +6,6 @@ using Kingdee.BOS.Core.DynamicForm;
 using Kingdee.BOS.Core.DynamicForm.PlugIn.Args;
 using Kingdee.BOS.Core.List;
 using Kingdee.BOS.Orm.DataEntity;
-using Kingdee.BOS.Orm.Metadata.DataEntity;
 using Kingdee.K3.FIN.Core.Parameters;
 
 namespace Kingdee.K3.FIN.ServiceHelper

@@ -1,6 +1,5 @@
 using Kingdee.BOS;
 using Kingdee.BOS.Orm.DataEntity;
-using Kingdee.BOS.Util;
 using Kingdee.K3.FIN.Contracts;
 using Kingdee.K3.FIN.Core.Object.ER;
 using System.Collections.Generic;

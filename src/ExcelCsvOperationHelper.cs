@@ -7,14 +7,9 @@ using System.Text;
 using FarPoint.Excel;
 using FarPoint.Win.Spread;
 using Kingdee.BOS;
-using Kingdee.BOS.DataEntity.Entity;
-using Kingdee.BOS.Log;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.BOS.Resource;
 using Kingdee.BOS.ServiceHelper.Excel;
-using Kingdee.BOS.Util;
-using Kingdee.K3.FIN.Core.CommonFunc;
-using Kingdee.K3.FIN.Core.Enums;
 
 namespace Kingdee.K3.FIN.ServiceHelper
 {
@@ -107,9 +102,9 @@ namespace Kingdee.K3.FIN.ServiceHelper
 			dataTable.TableName = view.SheetName;
 			int lastRow = view.GetLastNonEmptyRow(NonEmptyItemFlag.Data);
 			int lastCol = view.GetLastNonEmptyColumn(NonEmptyItemFlag.Data);
-			// The last non-empty row and column are indexes. If data sits only in row 0 or column
-			// 0, null is returned, and ReadFromExcelFile then returns null as well.
-			if (lastRow <= 0 || lastCol <= 0)
+			// The last non-empty row and column are indexes, -1 for an empty sheet. Only an empty
+			// sheet returns null, and ReadFromExcelFile then returns null as well.
+			if (lastRow < 0 || lastCol < 0)
 			{
 				return null;
 			}

@@ -7,13 +7,11 @@ namespace Kingdee.K3.FIN.ServiceHelper
     using Kingdee.BOS.Core.List;
     using Kingdee.BOS.Core.List.PlugIn.Args;
     using Kingdee.BOS.Core.Metadata;
-    using Kingdee.BOS.Core.Metadata.EntityElement;
     using Kingdee.BOS.Core.Metadata.FieldElement;
     using Kingdee.BOS.Core.Permission.Objects;
     using Kingdee.BOS.Core.SqlBuilder;
     using Kingdee.BOS.JSON;
     using Kingdee.BOS.Orm.DataEntity;
-    using Kingdee.BOS.Orm.Metadata.DataEntity;
     using Kingdee.BOS.ServiceHelper;
     using Kingdee.K3.FIN.Contracts;
     using Kingdee.K3.FIN.Core;
@@ -22,7 +20,6 @@ namespace Kingdee.K3.FIN.ServiceHelper
     using Kingdee.K3.FIN.Core.Object.CostItemMatchSet;
     using Kingdee.K3.FIN.Core.Object.WB;
     using Kingdee.K3.FIN.Core.Parameters;
-    using Kingdee.K3.FIN.Core.ServicesStub;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -8,7 +8,6 @@ using Kingdee.K3.FIN.Contracts;
 using Kingdee.K3.FIN.Core.Match;
 using Kingdee.K3.FIN.Core.Match.Object;
 using Kingdee.K3.FIN.Core.Object;
-using Kingdee.K3.FIN.Core.Object.ARAP;
 using Kingdee.K3.FIN.Core.Parameters;
 using System.Collections.Generic;
 using System.Data;

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 
 using Kingdee.BOS;
-using Kingdee.BOS.Cache;
-using Kingdee.BOS.Util;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.BOS.ServiceHelper;
 
 using Kingdee.K3.FIN.Contracts;
-using Kingdee.K3.FIN.Core.Param;
 
 namespace Kingdee.K3.FIN.ServiceHelper
 {

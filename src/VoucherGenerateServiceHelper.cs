@@ -29,10 +29,7 @@ namespace Kingdee.K3.FIN.ServiceHelper
             {
                 bizObj.SelectBooks = bookInfoLst.SelectBooks;// 获取选中的凭证字
                 bizObj.LogType = LogType.NormalVoucherLogType;// 设置日志格式，这里为正常业务单据的
-                svc.BuildVoucher(ctx, bizObj);
-                // Always returns null even when BuildVoucher succeeds, so callers cannot read
-                // results from the return value.
-                return null;
+                return svc.BuildVoucher(ctx, bizObj);
             }
             finally
             {

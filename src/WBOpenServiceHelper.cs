@@ -133,11 +133,17 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		/// <param name="opResult"></param>
 		public static void SynDataFromBank(Context ctxt, string sourceFormID, List<long> lstPayEntryIDs, IOperationResult opResult)
 		{
-			// Unlike the other helpers, this instance is never passed to CloseService.
 			IWBOpenService service = ServiceFactory.GetService<IWBOpenService>(ctxt);
-			// Results and messages come back through opResult, which the caller supplies and owns;
-			// the method itself returns nothing.
-			service.SynDataFromBank(ctxt, sourceFormID, lstPayEntryIDs, opResult);
+			try
+			{
+				// Results and messages come back through opResult, which the caller supplies and owns;
+				// the method itself returns nothing.
+				service.SynDataFromBank(ctxt, sourceFormID, lstPayEntryIDs, opResult);
+			}
+			finally
+			{
+				ServiceFactory.CloseService(service);
+			}
 		}
 
 		/// <summary>

@@ -1,6 +1,4 @@
 using Kingdee.BOS;
-using Kingdee.BOS.Cache;
-using Kingdee.BOS.Util;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.BOS.ServiceHelper;
 

@@ -1,0 +1,14 @@
+using Kingdee.BOS;
+using Kingdee.BOS.Orm.DataEntity;
+using Kingdee.K3.FIN.Core;
+
+namespace Kingdee.K3.FIN.Contracts
+{
+    public interface ICASpliteHistoryTableLogService
+    {
+        void InProgressToFail(Context ctx, DynamicObject bill);
+        DynamicObject[] LoadSpliteTableLog(Context ctx, string strWhere);
+        DynamicObject LoadSpliteTableLogByVersionId(Context ctx, int versionId);
+        DynamicObject LoadSpliteTableLogByState(Context ctx, SpliteStateEnum spliteState);
+    }
+}

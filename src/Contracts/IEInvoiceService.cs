@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using Kingdee.BOS;
+using Kingdee.BOS.Orm.DataEntity;
+using Kingdee.K3.FIN.Core.Object.ER;
+
+namespace Kingdee.K3.FIN.Contracts
+{
+    public interface IEInvoiceService
+    {
+        string GetAccessToken(Context ctx, string clientId, string clientSecret);
+        string BuildHttpRequest(string url, string json, string arg3);
+        string UpdateInvoiceStatus(Context ctx, string url, string json, string statusFlag, string arg5);
+        void UpdateEInvoiceRandomCode(Context ctx, List<InvoiceRandomCode> randomCodeList);
+        DynamicObjectCollection GetExsitEInvoiceList(Context ctx, List<long> id);
+        DynamicObjectCollection GetFexpidList(Context ctx, List<long> id);
+        string SubmitExpReimInfo(Context ctx, string url, string json, string status, string arg5);
+        string PostState(Context ctx, ShowEInvoiceInfo invoicelist, string status, string arg4);
+        List<SubmitReimbInfo> SubmitInfo(Context ctx, List<long> id);
+        DynamicObjectCollection GetEInvoiceForPayBill(Context ctx, List<string> fBillNo);
+        string ByCloudPassGetToken(Context ctx, string url, string tokenJson);
+        string UpdateEInvoiceStatus(Context ctx, string url, string sJson);
+    }
+}

@@ -1,0 +1,9 @@
+using Kingdee.BOS;
+
+namespace Kingdee.K3.FIN.Contracts
+{
+    public interface IPartionTableService
+    {
+        bool EnabledSplitTable(Context ctx);
+    }
+}

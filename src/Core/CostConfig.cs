@@ -1,0 +1,10 @@
+namespace Kingdee.K3.FIN.Core.CostConfig
+{
+    public class ConfigInfoTable
+    {
+    }
+
+    public class CostRollupFieldConfig
+    {
+    }
+}

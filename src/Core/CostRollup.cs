@@ -1,0 +1,6 @@
+namespace Kingdee.K3.FIN.Core.CostRollup
+{
+    public class CostRollupLogInfo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Kingdee.K3.FIN.Core.Object.SC
+{
+    public class InnerAccountParameter
+    {
+    }
+}
