@@ -15,7 +15,7 @@ namespace Kingdee.K3.FIN.Contracts
         List<long> GetAcctIdByAcctNumAndBookId(Context ctx, long lngBookId, string strStartAcctNum, string strEndAcctNum, int iStartAcctLevel, int iEndAcctLevel, bool bOnlyDetailAcct);
         List<long> GetAcctIdByAcctNumAndBookId(Context ctx, long lngBookId, string strStartAcctNum, string strEndAcctNum, int iStartAcctLevel, int iEndAcctLevel, bool bOnlyDetailAcct, bool isIncludeForbid, bool isAllDocState);
         List<long> GetAvailableAcctIdintersection(Context ctx, List<long> orgIds, long acctTableId, bool isIncludeForbid);
-        string GetAvailableAccountUnion(Context ctx, List<long> orgIds, long acctTableId, bool arg4);
+        string GetAvailableAccountUnion(Context ctx, List<long> orgIds, long acctTableId, bool isIncludeForbid);
         string GetAvailableAcctBySchemeId(Context ctx, long schemeId, long level, bool isIncludeForbid);
         string GetAvailableAccountTableByNodeId(Context ctx, long schemeId, long nodeId, bool isIncludeForbid);
         string GetAvailableAccountTableByNodeId(Context ctx, long schemeId, List<long> lstNodeIds, bool isIncludeForbid);

@@ -59,7 +59,7 @@ namespace Kingdee.K3.FIN.Contracts
         DynamicObjectCollection GetUnitConvertRate(Context ctx, long lCurrentUnitId, long lBaseUnitId);
         Tuple<int, int> GetNextYearPeriod(Context ctx, long acctBookId);
         bool IsBaseDataShare(Context ctx, string baseDataTypeId);
-        List<CostItemMatchSetForHS> GetCostItemMatchSetForHS(Context ctx, long arg2);
+        List<CostItemMatchSetForHS> GetCostItemMatchSetForHS(Context ctx, long orgId);
         List<CostItemMatchSetForHS> GetCostItemDetaultMatchSetForHS(Context ctx, long acctgOrgId);
         List<CostItemMatchSetForCB> GetCostItemMatchSetForCB(Context ctx, long acctgOrgId);
         void ClearCache(Context ctx, string formId, long id);

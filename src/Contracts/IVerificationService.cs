@@ -10,7 +10,7 @@ namespace Kingdee.K3.FIN.Contracts
     {
         DynamicObjectCollection GetCreditDynamicObj(Context ctx, string fid, string paramObjID);
         DynamicObjectCollection GetDebitDynamicObj(Context ctx, string fid, string paramObjID);
-        void VerifyData(Context ctx, Dictionary<string, string> otherParam, IEnumerable<KeyValuePair<int, Dictionary<string, object>>> debitItems, IEnumerable<KeyValuePair<int, Dictionary<string, object>>> creditItems, bool arg5);
+        void VerifyData(Context ctx, Dictionary<string, string> otherParam, IEnumerable<KeyValuePair<int, Dictionary<string, object>>> debitItems, IEnumerable<KeyValuePair<int, Dictionary<string, object>>> creditItems, bool flag);
         DataTable GetVerifyRecordByDataTable(Context ctx, string showType, string verifyType, string filter);
         DynamicObjectCollection GetVerifyRecordData(Context ctx, string showType, string verifyType, string filter);
         UnVerifyResultAction UnVerifyDataById(Context ctx, List<string> fids, string paramObjID);
