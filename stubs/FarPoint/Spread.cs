@@ -49,7 +49,10 @@ namespace FarPoint.Win.Spread
                         while (reader.Read())
                         {
                             object[] row = new object[reader.FieldCount];
-                            reader.GetValues(row);
+                            for (int i = 0; i < row.Length; i++)
+                            {
+                                row[i] = reader.GetValue(i);
+                            }
                             rows.Add(row);
                         }
                         sheets.Add(new SheetView(reader.Name, rows));
