@@ -59,10 +59,6 @@ namespace Kingdee.BOS
                 calls.Add(new AppServerCall(connection, method.Name, args));
                 answers.TryGetValue(Tuple.Create(connection.Contract, method.Name), out answer);
             }
-            if (connection.Closed)
-            {
-                throw new InvalidOperationException(connection.Contract.Name + " connection is closed");
-            }
             if (answer == null)
             {
                 throw new InvalidOperationException(connection.Contract.Name + "." + method.Name + " has no answer");
