@@ -476,12 +476,10 @@ namespace Kingdee.K3.FIN.ServiceHelper
         // 权限控制项
         public static bool PermissionPrintReceipt(Context ctx, string subSystemId, string bussnessObjectId, long lOrgId = 0L)
         {
-            // This helper is named for printing but calls PermissionBatchPrintReceipt on the
-            // service. Callers get the batch print result.
             var iSrv = ServiceFactory.GetService<IPermissionService>(ctx);
             try
             {
-                return iSrv.PermissionBatchPrintReceipt(ctx, subSystemId, bussnessObjectId, lOrgId);
+                return iSrv.PermissionPrintReceipt(ctx, subSystemId, bussnessObjectId, lOrgId);
             }
             catch (Exception ex)
             {

@@ -39,7 +39,7 @@ namespace Kingdee.K3.FIN.ServiceHelper
 			string result;
 			try
 			{
-				result = service.BuildHttpRequest(url, json, "POST");
+				result = service.BuildHttpRequest(url, json, methodType);
 			}
 			finally
 			{
@@ -54,7 +54,7 @@ namespace Kingdee.K3.FIN.ServiceHelper
 			string result;
 			try
 			{
-				result = service.UpdateInvoiceStatus(ctx, url, json, statusFlag, "POST");
+				result = service.UpdateInvoiceStatus(ctx, url, json, statusFlag, methodType);
 			}
 			finally
 			{
@@ -122,7 +122,7 @@ namespace Kingdee.K3.FIN.ServiceHelper
 			string result;
 			try
 			{
-				result = service.SubmitExpReimInfo(ctx, url, json, status, "POST");
+				result = service.SubmitExpReimInfo(ctx, url, json, status, methodType);
 			}
 			finally
 			{
@@ -137,7 +137,7 @@ namespace Kingdee.K3.FIN.ServiceHelper
 			string result;
 			try
 			{
-				result = service.PostState(ctx, invoicelist, status, "POST");
+				result = service.PostState(ctx, invoicelist, status, methodType);
 			}
 			finally
 			{

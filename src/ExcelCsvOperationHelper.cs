@@ -43,7 +43,7 @@ namespace Kingdee.K3.FIN.ServiceHelper
 						if (!list.Any<string[]>())
 						{
 							// The column count comes from the first non-blank line. For example, a
-							// first line "a,b,c" gives three columns.
+							// first line "a,b,c" gives three columns. A wider later line adds columns.
 							head = array.Length;
 						}
 						list.Add(array);
@@ -53,6 +53,10 @@ namespace Kingdee.K3.FIN.ServiceHelper
 			DataTable newDataTable = this.BuildTable(head);
 			foreach (string[] array2 in list)
 			{
+				while (newDataTable.Columns.Count < array2.Length)
+				{
+					newDataTable.Columns.Add();
+				}
 				DataRow dataRow = newDataTable.NewRow();
 				for (int i = 0; i < array2.Length; i++)
 				{
@@ -218,14 +222,11 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		private string TrimStringDoubleQuotatin(string str)
 		{
 			string result;
-			// A field is unquoted only if it both starts and ends with a quote. Trim then removes
-			// every leading and trailing quote, and each doubled "" becomes a single quote.
-			if (str.StartsWith("\"") && str.EndsWith("\""))
+			// A field is unquoted only if it both starts and ends with a quote. The outer pair is
+			// removed, and each doubled "" becomes a single quote.
+			if (str.Length > 1 && str.StartsWith("\"") && str.EndsWith("\""))
 			{
-				result = str.Trim(new char[]
-				{
-					'"'
-				}).Replace("\"\"", "\"");
+				result = str.Substring(1, str.Length - 2).Replace("\"\"", "\"");
 			}
 			else
 			{

@@ -27,7 +27,7 @@ namespace Kingdee.K3.FIN.Contracts
         bool PermissionSubMitBank(Context ctx, string subSystemId, string bussnessObjectId, long lOrgId);
         bool PermissionCanceBank(Context ctx, string subSystemId, string bussnessObjectId, long lOrgId);
         bool PermissionDownloadReceipt(Context ctx, string subSystemId, string bussnessObjectId, long lOrgId);
-        bool PermissionBatchPrintReceipt(Context ctx, string subSystemId, string bussnessObjectId, long lOrgId);
+        bool PermissionPrintReceipt(Context ctx, string subSystemId, string bussnessObjectId, long lOrgId);
         bool PermissionQueryBankBalance(Context ctx, string subSystemId, string bussnessObjectId, long lOrgId);
         bool PermissionQueryCashBalance(Context ctx, string subSystemId, string bussnessObjectId, long lOrgId);
         bool PermissionQueryInnerBalance(Context ctx, string subSystemId, string bussnessObjectId, long lOrgId);

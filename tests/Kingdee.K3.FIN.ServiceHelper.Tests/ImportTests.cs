@@ -75,6 +75,17 @@ namespace Kingdee.K3.FIN.ServiceHelper.Tests
         }
 
         [Fact]
+        public void CsvLineWiderThanTheFirstAddsColumnsAndQuotesAtAFieldsEdgesStay()
+        {
+            string path = WriteFile("wide.csv", "1001,Cash\n1002,Bank,\"\"\"A\"\" Ltd\"\"\"\n", Encoding.UTF8);
+            Assert.Equal(new[]
+            {
+                new object[] { "1001", "Cash", DBNull.Value },
+                new object[] { "1002", "Bank", "\"A\" Ltd\"" }
+            }, Rows(reader.ReadFromCsvFile(path)));
+        }
+
+        [Fact]
         public void CsvLineWithAnOddNumberOfQuotesIsRejected()
         {
             string path = WriteFile("odd.csv", "a,b\n\"open,b,c\n", Encoding.UTF8);

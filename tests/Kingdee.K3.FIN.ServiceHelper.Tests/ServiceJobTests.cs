@@ -44,6 +44,9 @@ namespace Kingdee.K3.FIN.ServiceHelper.Tests
             List<long> orgs = new List<long> { 100, 200 };
             Assert.Equal(new List<long> { 100 }, AccessServiceHelper.PermissionAuthEx(ctx, "CN", "CN_BANKACNT", "QueryBalance", orgs));
             AssertCall<IPermissionService>("PermissionAuthEx", ctx, "CN", "CN_BANKACNT", "QueryBalance", orgs);
+            AppServer.Answer<IPermissionService>("PermissionPrintReceipt", a => (long)a[3] == 100);
+            Assert.True(AccessServiceHelper.PermissionPrintReceipt(ctx, "CN", "CN_BANKACNT", 100));
+            AssertCall<IPermissionService>("PermissionPrintReceipt", ctx, "CN", "CN_BANKACNT", 100L);
         }
 
         [Fact]
