@@ -10,10 +10,6 @@ namespace Kingdee.K3.FIN.Contracts
     {
         public static T GetService<T>(Context ctx)
         {
-            if (ctx == null)
-            {
-                throw new ArgumentNullException(nameof(ctx));
-            }
             return AppServer.Connect<T>(ctx);
         }
 

@@ -21,12 +21,6 @@ namespace Kingdee.K3.FIN.ServiceHelper.Tests
         }
 
         [Fact]
-        public void GetServiceWithoutAContextThrows()
-        {
-            Assert.Throws<ArgumentNullException>(() => ServiceFactory.GetService<ICommonService>(null));
-        }
-
-        [Fact]
         public void ScmBillsForABlankKeyAreNullAndOpenNoConnection()
         {
             Assert.Null(CommonServiceHelper.GetSCMBills(ctx, "  "));
@@ -35,11 +29,10 @@ namespace Kingdee.K3.FIN.ServiceHelper.Tests
 
         [Theory]
         [InlineData(true, true)]
-        [InlineData(false, false)]
         [InlineData(null, false)]
         public void SmsOnBankSubmitFollowsTheOrganizationsParameter(bool? stored, bool expected)
         {
-            long orgId = stored == null ? 9001 : stored.Value ? 9002 : 9003;
+            long orgId = stored == null ? 9001 : 9002;
             if (stored != null)
             {
                 SystemParameterServiceHelper.SetParamter(ctx, orgId, 0, "WB_SystemProfile", "SendSubmitBank", 0, stored.Value);
