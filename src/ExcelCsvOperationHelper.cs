@@ -25,43 +25,43 @@ namespace Kingdee.K3.FIN.ServiceHelper
 			// ANSI code page on .NET Framework. Any other name must be known to
 			// Encoding.GetEncoding, or it throws.
 			Encoding encodingType = string.IsNullOrEmpty(strEncoding) ? Encoding.Default : Encoding.GetEncoding(strEncoding);
-			List<string[]> list = new List<string[]>();
-			int head = 0;
-			using (StreamReader sr = new StreamReader(strFilePath, encodingType))
+			List<string[]> rows = new List<string[]>();
+			int firstRowLength = 0;
+			using (StreamReader reader = new StreamReader(strFilePath, encodingType))
 			{
-				while (!sr.EndOfStream)
+				while (!reader.EndOfStream)
 				{
-					string line = sr.ReadLine();
-					// head is 0 while the first line is read, so that line never takes SplitLine's
+					string line = reader.ReadLine();
+					// firstRowLength is 0 while the first line is read, so that line never takes SplitLine's
 					// quick path and is always parsed quote by quote.
-					string[] array = this.SplitLine(line, head);
+					string[] fields = this.SplitLine(line, firstRowLength);
 					// Lines whose fields are all blank or whitespace are skipped, so they never
 					// become rows and never set the column count.
-					bool anyValues = array.Any((string o) => !string.IsNullOrWhiteSpace(o.ToString()));
+					bool anyValues = fields.Any(field => !string.IsNullOrWhiteSpace(field));
 					if (anyValues)
 					{
-						if (!list.Any<string[]>())
+						if (!rows.Any())
 						{
 							// The column count comes from the first non-blank line. For example, a
 							// first line "a,b,c" gives three columns. A wider later line adds columns.
-							head = array.Length;
+							firstRowLength = fields.Length;
 						}
-						list.Add(array);
+						rows.Add(fields);
 					}
 				}
 			}
-			DataTable newDataTable = this.BuildTable(head);
-			foreach (string[] array2 in list)
+			DataTable newDataTable = this.BuildTable(firstRowLength);
+			foreach (string[] fields in rows)
 			{
-				while (newDataTable.Columns.Count < array2.Length)
+				while (newDataTable.Columns.Count < fields.Length)
 				{
 					newDataTable.Columns.Add();
 				}
 				DataRow dataRow = newDataTable.NewRow();
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < fields.Length; i++)
 				{
 					// A row with fewer fields than the first leaves its trailing cells as DBNull.
-					dataRow[i] = array2[i];
+					dataRow[i] = fields[i];
 				}
 				newDataTable.Rows.Add(dataRow);
 			}
@@ -90,10 +90,10 @@ namespace Kingdee.K3.FIN.ServiceHelper
 			return dataTable;
 		}
 
-		private DataTable BuildTable(int colNameIndex)
+		private DataTable BuildTable(int columnCount)
 		{
 			DataTable dataTable = new DataTable();
-			for (int i = 0; i < colNameIndex; i++)
+			for (int i = 0; i < columnCount; i++)
 			{
 				dataTable.Columns.Add();
 			}
@@ -144,99 +144,72 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		{
 			// Tabs are removed everywhere on the line, including inside quoted fields.
 			strLine = strLine.Replace("\t", string.Empty);
-			string[] str = strLine.Split(new char[]
-			{
-				','
-			});
+			string[] pieces = strLine.Split(',');
 			List<string> resultList = new List<string>();
 			StringBuilder sbBuffer = new StringBuilder();
-			bool over = false;
+			bool inQuotedField = false;
 			// When the plain split has the first row's width, quotes are only trimmed and no
 			// pieces are joined back.
-			bool flag = str.Length == firstRowLength;
-			string[] result;
-			if (flag)
+			if (pieces.Length == firstRowLength)
 			{
-				resultList.AddRange(from f in str
-				select this.TrimStringDoubleQuotatin(f));
-				result = resultList.ToArray();
+				resultList.AddRange(pieces.Select(this.TrimStringDoubleQuotation));
+				return resultList.ToArray();
 			}
 			else
 			{
-				int count = (from f in strLine
-				where f == '\"'
-				select f).Count<char>();
+				int quoteCount = strLine.Count(c => c == '\"');
 				// An odd number of double quotes on the whole line means a quoted field is never
 				// closed, and the line is rejected as a format error.
-				bool flag2 = count % 2 != 0;
-				if (flag2)
+				if (quoteCount % 2 != 0)
 				{
 					throw new Exception(ResManager.LoadKDString("文件格式不正确！", "003196000009476", SubSystemType.FIN, new object[0]));
 				}
-				for (int i = 0; i < str.Length; i++)
+				for (int i = 0; i < pieces.Length; i++)
 				{
-					string chr = str[i];
-					int doubleQonutationCount = (from f in chr
-					where f == '\"'
-					select f).Count<char>();
+					string piece = pieces[i];
+					int pieceQuoteCount = piece.Count(c => c == '\"');
 					// A piece with an odd quote count opens a quoted field. Later pieces are added
 					// back with their comma until the buffer's quote count is even. For example,
 					// "a,b" in quotes splits into two pieces and is joined back into one field.
-					bool flag3 = doubleQonutationCount % 2 != 0;
-					if (flag3)
+					if (pieceQuoteCount % 2 != 0)
 					{
-						over = true;
+						inQuotedField = true;
 					}
-					bool flag4 = over;
-					if (flag4)
+					if (inQuotedField)
 					{
-						bool flag5 = sbBuffer.Length > 0;
-						if (flag5)
+						if (sbBuffer.Length > 0)
 						{
 							sbBuffer.Append(',');
 						}
-						sbBuffer.Append(chr);
-						int count2 = (from f in sbBuffer.ToString()
-						where f == '\"'
-						select f).Count<char>();
-						bool flag6 = count2 % 2 == 0;
-						if (flag6)
+						sbBuffer.Append(piece);
+						int bufferQuoteCount = sbBuffer.ToString().Count(c => c == '\"');
+						if (bufferQuoteCount % 2 == 0)
 						{
-							over = false;
-							resultList.Add(this.TrimStringDoubleQuotatin(sbBuffer.ToString()));
+							inQuotedField = false;
+							resultList.Add(this.TrimStringDoubleQuotation(sbBuffer.ToString()));
 							sbBuffer.Clear();
 						}
 					}
 					else
 					{
-						sbBuffer.Append(chr);
-						resultList.Add(this.TrimStringDoubleQuotatin(sbBuffer.ToString()));
+						sbBuffer.Append(piece);
+						resultList.Add(this.TrimStringDoubleQuotation(sbBuffer.ToString()));
 						sbBuffer.Clear();
 					}
 				}
-				result = resultList.ToArray();
+				return resultList.ToArray();
 			}
-			return result;
 		}
 
-		private string TrimStringDoubleQuotatin(string str)
+		private string TrimStringDoubleQuotation(string str)
 		{
-			string result;
 			// A field is unquoted only if it both starts and ends with a quote. The outer pair is
 			// removed, and each doubled "" becomes a single quote.
 			if (str.Length > 1 && str.StartsWith("\"") && str.EndsWith("\""))
 			{
-				result = str.Substring(1, str.Length - 2).Replace("\"\"", "\"");
+				return str.Substring(1, str.Length - 2).Replace("\"\"", "\"");
 			}
-			else
-			{
-				result = str;
-			}
-			return result;
-		}
-
-		public ExcelCsvOperationHelper()
-		{
+			return str;
 		}
 	}
 }
