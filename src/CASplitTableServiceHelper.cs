@@ -19,10 +19,9 @@ namespace Kingdee.K3.FIN.ServiceHelper
             // close; every call after this must sit inside the try so the finally always releases
             // it.
             Kingdee.K3.FIN.Contracts.ICASplitTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICASplitTableService>(ctx);
-            string retTable;
             try
             {
-                retTable = service.GetOrCreateTargetTable(ctx, sourceTableName, rollupVersionId);
+                return service.GetOrCreateTargetTable(ctx, sourceTableName, rollupVersionId);
             }
             finally
             {
@@ -30,8 +29,6 @@ namespace Kingdee.K3.FIN.ServiceHelper
                 // for every failed call.
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return retTable;
         }
 
         /// <summary>
@@ -45,17 +42,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
             // Unlike GetOrCreateTargetTable, this lookup never creates a table, so callers must
             // handle an empty result when no split table exists for the version.
             Kingdee.K3.FIN.Contracts.ICASplitTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICASplitTableService>(ctx);
-            string retTable;
             try
             {
-                retTable = service.GetOnlyTargetTable(ctx, sourceTableName, rollupVersionId);
+                return service.GetOnlyTargetTable(ctx, sourceTableName, rollupVersionId);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return retTable;
         }
 
         /// <summary>
@@ -70,19 +64,16 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static string GetOrCreateTargetTable(Kingdee.BOS.Context ctx, string sourceTableName, long acctgSysId, long acctgOrgId, long acctgPolicyId, long rollupVersionId)
         {
             Kingdee.K3.FIN.Contracts.ICASplitTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICASplitTableService>(ctx);
-            string retTable;
             try
             {
                 // All four identifiers are passed through unchanged; the split table is keyed by
                 // accounting system, organisation, policy and version together.
-                retTable = service.GetOrCreateTargetTable(ctx, sourceTableName, acctgSysId,acctgOrgId,acctgPolicyId, rollupVersionId);
+                return service.GetOrCreateTargetTable(ctx, sourceTableName, acctgSysId,acctgOrgId,acctgPolicyId, rollupVersionId);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return retTable;
         }
 
 
@@ -95,19 +86,16 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static bool DropTargetTable(Kingdee.BOS.Context ctx, string sourceTableName, long rollupVersionId)
         {
             Kingdee.K3.FIN.Contracts.ICASplitTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICASplitTableService>(ctx);
-            bool result;
             try
             {
                 // Callers pass the version supplied by the business object, not a newly built one,
                 // so the dropped table matches what that object reads.
-                result = service.DropTargetTable(ctx, sourceTableName, rollupVersionId);
+                return service.DropTargetTable(ctx, sourceTableName, rollupVersionId);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
 
         /// <summary>
@@ -119,19 +107,15 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static bool TruncaTargetTable(Kingdee.BOS.Context ctx, string sourceTableName, long rollupVersionId)
         {
             Kingdee.K3.FIN.Contracts.ICASplitTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICASplitTableService>(ctx);
-            var result = false;
             try
             {
-                // Keeps the table but empties it; the helper's result starts false and is only
-                // overwritten if the service call returns.
-                result = service.TruncateTargetTable(ctx, sourceTableName, rollupVersionId);
+                // Keeps the table but empties it.
+                return service.TruncateTargetTable(ctx, sourceTableName, rollupVersionId);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
 
         /// <summary>
@@ -141,19 +125,16 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static bool EnabledSplitTable(Kingdee.BOS.Context ctx)
         {
             Kingdee.K3.FIN.Contracts.ICASplitTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICASplitTableService>(ctx);
-            bool result = false;
             try
             {
                 // Callers should check this before GetOrCreateTargetTable, since that method
                 // assumes splitting is already required.
-                result = service.EnableSplitTable(ctx);
+                return service.EnableSplitTable(ctx);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
     }
 }

@@ -16,17 +16,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static Kingdee.K3.Core.MFG.Common.TaskProgressItem GetTaskProgressValue(Kingdee.BOS.Context ctx, string computeId)
         {
             Kingdee.K3.FIN.Contracts.ICASplitHistoryTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICASplitHistoryTableService>(ctx);
-            Kingdee.K3.Core.MFG.Common.TaskProgressItem result;
             try
             {
-                result = service.GetTaskProgressValue(ctx, computeId);
+                return service.GetTaskProgressValue(ctx, computeId);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
 
         /// <summary>
@@ -53,17 +50,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static bool DestroyTaskItem(Kingdee.BOS.Context ctx, string computeId)
         {
             Kingdee.K3.FIN.Contracts.ICASplitHistoryTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICASplitHistoryTableService>(ctx);
-            bool result;
             try
             {
-                result = service.DestroyTaskItem(ctx, computeId);
+                return service.DestroyTaskItem(ctx, computeId);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
 
 

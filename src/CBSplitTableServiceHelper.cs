@@ -18,19 +18,16 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static string GetOrCreateTargetTable(Kingdee.BOS.Context ctx, string sourceTableName, long acctgId, bool isEnd)
         {
             Kingdee.K3.FIN.Contracts.ICBSplitTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICBSplitTableService>(ctx);
-            string retTable;
             try
             {
                 // isEnd selects the period-end carry-forward table rather than the ordinary
                 // voucher table for the same accounting system.
-                retTable = service.GetOrCreateTargetTable(ctx, sourceTableName, acctgId, isEnd);
+                return service.GetOrCreateTargetTable(ctx, sourceTableName, acctgId, isEnd);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return retTable;
         }
 
         /// <summary>
@@ -43,19 +40,16 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static string GetOrCreateTargetTable(Kingdee.BOS.Context ctx, string sourceTableName, long acctgId)
         {
             Kingdee.K3.FIN.Contracts.ICBSplitTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICBSplitTableService>(ctx);
-            string retTable;
             try
             {
                 // This overload never targets the period-end carry-forward table; use the isEnd
                 // overload for that.
-                retTable = service.GetOrCreateTargetTable(ctx, sourceTableName, acctgId);
+                return service.GetOrCreateTargetTable(ctx, sourceTableName, acctgId);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return retTable;
         }
 
         /// <summary>
@@ -68,19 +62,16 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static string GetOnlyTargetTable(Kingdee.BOS.Context ctx, string sourceTableName, long acctgId, bool isEnd)
         {
             Kingdee.K3.FIN.Contracts.ICBSplitTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICBSplitTableService>(ctx);
-            string retTable;
             try
             {
                 // Returns empty instead of creating when no table exists for the key, so this is
                 // the one to use for read-only paths.
-                retTable = service.GetOnlyTargetTable(ctx, sourceTableName, acctgId, isEnd);
+                return service.GetOnlyTargetTable(ctx, sourceTableName, acctgId, isEnd);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return retTable;
         }
 
         /// <summary>
@@ -92,17 +83,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static string GetOnlyTargetTable(Kingdee.BOS.Context ctx, string sourceTableName, long acctgId)
         {
             Kingdee.K3.FIN.Contracts.ICBSplitTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICBSplitTableService>(ctx);
-            string retTable;
             try
             {
-                retTable = service.GetOnlyTargetTable(ctx, sourceTableName, acctgId);
+                return service.GetOnlyTargetTable(ctx, sourceTableName, acctgId);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return retTable;
         }
 
         /// <summary>
@@ -119,19 +107,16 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static string GetOrCreateTargetTable(Kingdee.BOS.Context ctx, string sourceTableName, long acctgSysId, long acctgOrgId, long acctgPolicyId, int year, int period, bool isEnd)
         {
             Kingdee.K3.FIN.Contracts.ICBSplitTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICBSplitTableService>(ctx);
-            string retTable;
             try
             {
                 // Year and period join the accounting identifiers in the key, so each period
                 // resolves to its own table.
-                retTable = service.GetOrCreateTargetTable(ctx, sourceTableName, acctgSysId, acctgOrgId, acctgPolicyId, year, period,isEnd);
+                return service.GetOrCreateTargetTable(ctx, sourceTableName, acctgSysId, acctgOrgId, acctgPolicyId, year, period,isEnd);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return retTable;
         }
 
 
@@ -145,19 +130,16 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static bool DropTargetTable(Kingdee.BOS.Context ctx, string sourceTableName, long acctgId, System.Nullable<bool> isEnd = null)
         {
             Kingdee.K3.FIN.Contracts.ICBSplitTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICBSplitTableService>(ctx);
-            bool result;
             try
             {
                 // isEnd stays nullable and is forwarded as-is; null is left to the service to
                 // interpret, distinct from an explicit true or false.
-                result = service.DropTargetTable(ctx, sourceTableName, acctgId, isEnd);
+                return service.DropTargetTable(ctx, sourceTableName, acctgId, isEnd);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
 
         /// <summary>
@@ -170,18 +152,15 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static bool TruncaTargetTable(Kingdee.BOS.Context ctx, string sourceTableName, long acctgId, System.Nullable<bool> isEnd = null)
         {
             Kingdee.K3.FIN.Contracts.ICBSplitTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ICBSplitTableService>(ctx);
-            var result = false;
             try
             {
                 // The default null isEnd is forwarded unchanged, same as DropTargetTable.
-                result = service.TruncateTargetTable(ctx, sourceTableName, acctgId, isEnd);
+                return service.TruncateTargetTable(ctx, sourceTableName, acctgId, isEnd);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
 
         /// <summary>
@@ -193,17 +172,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
             // Uses the partition service, not ICBSplitTableService, so the switch it reads is
             // separate from the CA helper's EnabledSplitTable.
             Kingdee.K3.FIN.Contracts.IPartionTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.IPartionTableService>(ctx);
-            bool result = false;
             try
             {
-                result = service.EnabledSplitTable(ctx);
+                return service.EnabledSplitTable(ctx);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
     }
 }

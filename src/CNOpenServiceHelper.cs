@@ -18,16 +18,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static IList<InnerAccountParameter> GetEndAmountForInnerAccount(Context ctx, List<InnerAccountParameter> innerAccountParas)
 		{
 			ICNOpenService service = ServiceFactory.GetService<ICNOpenService>(ctx);
-			IList<InnerAccountParameter> result;
 			try
 			{
-				result = service.GetEndAmountForInnerAccount(ctx, innerAccountParas);
+				return service.GetEndAmountForInnerAccount(ctx, innerAccountParas);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -37,16 +35,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static DynamicObjectCollection GetBalanceAmount(Context ctx, DateTime endDate, long lOrgID, int iBusinessType, long lCurrencyID = 0L, List<long> settleTypeIDList = null, string strDocumentStatus = "")
 		{
 			ICNOpenService service = ServiceFactory.GetService<ICNOpenService>(ctx);
-			DynamicObjectCollection result;
 			try
 			{
-				result = service.GetBalanceAmount(ctx, endDate, lOrgID, iBusinessType, lCurrencyID, settleTypeIDList, strDocumentStatus);
+				return service.GetBalanceAmount(ctx, endDate, lOrgID, iBusinessType, lCurrencyID, settleTypeIDList, strDocumentStatus);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -56,31 +52,27 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static DynamicObjectCollection GetBalanceAmountBySettleOrg(Context ctx, DateTime endDate, IEnumerable<long> lSettleOrgIDs, int iBusinessType, long lCurrencyID = 0L, List<long> settleTypeList = null, string strDocumentStatus = "")
 		{
 			ICNOpenService service = ServiceFactory.GetService<ICNOpenService>(ctx);
-			DynamicObjectCollection result;
 			try
 			{
-				result = service.GetBalanceAmountBySettleOrg(ctx, endDate, lSettleOrgIDs, iBusinessType, lCurrencyID, settleTypeList, strDocumentStatus);
+				return service.GetBalanceAmountBySettleOrg(ctx, endDate, lSettleOrgIDs, iBusinessType, lCurrencyID, settleTypeList, strDocumentStatus);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		public static DynamicObjectCollection GetBankAccountBalance(Context ctx, long orgID, long bankAccountID)
 		{
 			ICNOpenService service = ServiceFactory.GetService<ICNOpenService>(ctx);
-			DynamicObjectCollection result;
 			try
 			{
-				result = service.GetBankAccountBalance(ctx, orgID, bankAccountID);
+				return service.GetBankAccountBalance(ctx, orgID, bankAccountID);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -89,16 +81,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static string GetCashJournalBalance(Context ctx, long[] orgIds, long currencyId, DateTime startDate, DateTime endDate, long acctPolicyId, long acctSystemId)
 		{
 			ICNOpenService service = ServiceFactory.GetService<ICNOpenService>(ctx);
-			string result;
 			try
 			{
-				result = service.GetCashJournalBalance(ctx, orgIds, currencyId, startDate, endDate, acctPolicyId, acctSystemId);
+				return service.GetCashJournalBalance(ctx, orgIds, currencyId, startDate, endDate, acctPolicyId, acctSystemId);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -108,31 +98,27 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static string GetBankJournalBalance(Context ctx, long[] orgIds, long currencyId, DateTime startDate, DateTime endDate, long acctPolicyId, long acctSystemId, bool isGroup = false)
 		{
 			ICNOpenService service = ServiceFactory.GetService<ICNOpenService>(ctx);
-			string result;
 			try
 			{
-				result = service.GetBankJournalBalance(ctx, orgIds, currencyId, startDate, endDate, acctPolicyId, acctSystemId, isGroup);
+				return service.GetBankJournalBalance(ctx, orgIds, currencyId, startDate, endDate, acctPolicyId, acctSystemId, isGroup);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		public static string GetReceivableBillBalance(Context ctx, ReceivableBillBalCondition filterCondition)
 		{
 			ICNOpenService service = ServiceFactory.GetService<ICNOpenService>(ctx);
-			string result;
 			try
 			{
-				result = service.GetReceivableBillBalance(ctx, filterCondition);
+				return service.GetReceivableBillBalance(ctx, filterCondition);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -141,46 +127,40 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static bool SetIsExportReceiveBill(Context ctx, IEnumerable<string> settleNo, char flag)
 		{
 			ICNOpenService service = ServiceFactory.GetService<ICNOpenService>(ctx);
-			bool result;
 			try
 			{
-				result = service.SetIsExportReceiveBill(ctx, settleNo, flag);
+				return service.SetIsExportReceiveBill(ctx, settleNo, flag);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		public static List<DynamicObject> GetBillDataList(Context ctx, Dictionary<string, string> filterInfos, bool isShowStdCurrency, bool isShowBlendDate)
 		{
 			ICNOpenService service = ServiceFactory.GetService<ICNOpenService>(ctx);
-			List<DynamicObject> result;
 			try
 			{
-				result = service.GetBillDataList(ctx, filterInfos, isShowStdCurrency, isShowBlendDate);
+				return service.GetBillDataList(ctx, filterInfos, isShowStdCurrency, isShowBlendDate);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		public static string GetPayBillBalance(Context ctx, PayBillBalCondition filterCondition)
 		{
 			ICNOpenService service = ServiceFactory.GetService<ICNOpenService>(ctx);
-			string result;
 			try
 			{
-				result = service.GetPayBillBalance(ctx, filterCondition);
+				return service.GetPayBillBalance(ctx, filterCondition);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -190,16 +170,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static IOperationResult DeleteBillJournalByVoucherId(Context ctx, IEnumerable<long> voucherIds)
 		{
 			ICNOpenService service = ServiceFactory.GetService<ICNOpenService>(ctx);
-			IOperationResult result;
 			try
 			{
-				result = service.DeleteBillJournalByVoucherId(ctx, voucherIds);
+				return service.DeleteBillJournalByVoucherId(ctx, voucherIds);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -208,16 +186,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static IOperationResult DeleteBillJournalByVoucherIdNew(Context ctx, IEnumerable<long> voucherIds, bool isGl)
 		{
 			ICNOpenService service = ServiceFactory.GetService<ICNOpenService>(ctx);
-			IOperationResult result;
 			try
 			{
-				result = service.DeleteBillJournalByVoucherIdNew(ctx, voucherIds, isGl);
+				return service.DeleteBillJournalByVoucherIdNew(ctx, voucherIds, isGl);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 	}
 }

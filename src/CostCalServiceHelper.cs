@@ -19,16 +19,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static string CostCalExecute(Context ctx, CalOption calOption)
         {
             ICostCalService service = ServiceFactory.GetService<ICostCalService>(ctx);
-            string result;
             try
             {
-                result = service.CostCalExecute(ctx, calOption);
+                return service.CostCalExecute(ctx, calOption);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return result;
         }
 
         /// <summary>
@@ -38,16 +36,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static TaskProgressItem GetScheduleProgress(Context ctx, CalServiceType calServiceType, string computeId)
         {
             ICostCalService service = ServiceFactory.GetService<ICostCalService>(ctx);
-            TaskProgressItem scheduleProgress;
             try
             {
-                scheduleProgress = service.GetScheduleProgress(ctx, calServiceType, computeId);
+                return service.GetScheduleProgress(ctx, calServiceType, computeId);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return scheduleProgress;
         }
 
         /// <summary>
@@ -57,16 +53,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static Dictionary<string, TaskProgressItem> GetScheduleProgress(Context ctx, List<OutStockAcctgParameters> acctgParameters)
         {
             ICostCalService service = ServiceFactory.GetService<ICostCalService>(ctx);
-            Dictionary<string, TaskProgressItem> scheduleProgress;
             try
             {
-                scheduleProgress = service.GetScheduleProgress(ctx, acctgParameters);
+                return service.GetScheduleProgress(ctx, acctgParameters);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return scheduleProgress;
         }
     }
 }

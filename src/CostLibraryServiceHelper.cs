@@ -19,16 +19,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static List<Tuple<long, long, long, int, int, int>> GetAllCostLibraryPara(Context ctx)
         {
             ICostLibraryService service = ServiceFactory.GetService<ICostLibraryService>(ctx);
-            List<Tuple<long, long, long, int, int, int>> allCostLibraryPara;
             try
             {
-                allCostLibraryPara = service.GetAllCostLibraryPara(ctx);
+                return service.GetAllCostLibraryPara(ctx);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return allCostLibraryPara;
         }
 
         /// <summary>
@@ -37,16 +35,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static Dictionary<long, int> GetPeriodCountDic(Context ctx)
         {
             ICostLibraryService service = ServiceFactory.GetService<ICostLibraryService>(ctx);
-            Dictionary<long, int> periodCountDic;
             try
             {
-                periodCountDic = service.GetPeriodCountDic(ctx);
+                return service.GetPeriodCountDic(ctx);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return periodCountDic;
         }
 
         /// <summary>
@@ -73,16 +69,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static string EnableOrClosePrepare(Context ctx, List<Tuple<long, int>> startDimensionList, bool enable)
         {
             ICostLibraryService service = ServiceFactory.GetService<ICostLibraryService>(ctx);
-            string result;
             try
             {
-                result = service.EnableOrClosePrepare(ctx, startDimensionList, enable);
+                return service.EnableOrClosePrepare(ctx, startDimensionList, enable);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return result;
         }
 
         /// <summary>
@@ -91,16 +85,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static TaskProgressItem GetTaskProgressValue(Context ctx, string computeId)
         {
             ICostLibraryService service = ServiceFactory.GetService<ICostLibraryService>(ctx);
-            TaskProgressItem taskProgressValue;
             try
             {
-                taskProgressValue = service.GetTaskProgressValue(ctx, computeId);
+                return service.GetTaskProgressValue(ctx, computeId);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return taskProgressValue;
         }
 
         /// <summary>
@@ -110,16 +102,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static bool DestroyTaskItem(Context ctx, string computeId)
         {
             ICostLibraryService service = ServiceFactory.GetService<ICostLibraryService>(ctx);
-            bool result;
             try
             {
-                result = service.DestroyTaskItem(ctx, computeId);
+                return service.DestroyTaskItem(ctx, computeId);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return result;
         }
 
         /// <summary>
@@ -128,16 +118,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static int GetCanEnableCostLibraryParm(Context ctx)
         {
             ICostLibraryService service = ServiceFactory.GetService<ICostLibraryService>(ctx);
-            int canEnableCostLibraryParm;
             try
             {
-                canEnableCostLibraryParm = service.GetCanEnableCostLibraryParm(ctx);
+                return service.GetCanEnableCostLibraryParm(ctx);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return canEnableCostLibraryParm;
         }
 
         /// <summary>
@@ -146,16 +134,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static int GetCanQueryCostLibraryOrg(Context ctx)
         {
             ICostLibraryService service = ServiceFactory.GetService<ICostLibraryService>(ctx);
-            int canQueryCostLibraryOrg;
             try
             {
-                canQueryCostLibraryOrg = service.GetCanQueryCostLibraryOrg(ctx);
+                return service.GetCanQueryCostLibraryOrg(ctx);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return canQueryCostLibraryOrg;
         }
     }
 }

@@ -19,10 +19,9 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static string GetAccessToken(Context ctx, string clientId, string clientSecret)
 		{
 			IEInvoiceService service = ServiceFactory.GetService<IEInvoiceService>(ctx);
-			string result;
 			try
 			{
-				result = service.GetAccessToken(ctx, clientId, clientSecret);
+				return service.GetAccessToken(ctx, clientId, clientSecret);
 			}
 			finally
 			{
@@ -30,37 +29,32 @@ namespace Kingdee.K3.FIN.ServiceHelper
 				// exception path.
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		public static string BuildHttpRequest(Context ctx, string url, string json, string methodType = "POST")
 		{
 			IEInvoiceService service = ServiceFactory.GetService<IEInvoiceService>(ctx);
-			string result;
 			try
 			{
-				result = service.BuildHttpRequest(url, json, methodType);
+				return service.BuildHttpRequest(url, json, methodType);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		public static string UpdateInvoiceStatus(Context ctx, string url, string json, string statusFlag, string methodType = "POST")
 		{
 			IEInvoiceService service = ServiceFactory.GetService<IEInvoiceService>(ctx);
-			string result;
 			try
 			{
-				result = service.UpdateInvoiceStatus(ctx, url, json, statusFlag, methodType);
+				return service.UpdateInvoiceStatus(ctx, url, json, statusFlag, methodType);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -86,31 +80,27 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static DynamicObjectCollection GetExsitEInvoiceList(Context ctx, List<long> id)
 		{
 			IEInvoiceService service = ServiceFactory.GetService<IEInvoiceService>(ctx);
-			DynamicObjectCollection result;
 			try
 			{
-				result = service.GetExsitEInvoiceList(ctx, id);
+				return service.GetExsitEInvoiceList(ctx, id);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		public static DynamicObjectCollection GetFexpidList(Context ctx, List<long> id)
 		{
 			IEInvoiceService service = ServiceFactory.GetService<IEInvoiceService>(ctx);
-			DynamicObjectCollection result;
 			try
 			{
-				result = service.GetFexpidList(ctx, id);
+				return service.GetFexpidList(ctx, id);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -119,46 +109,40 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static string SubmitExpReimInfo(Context ctx, string url, string json, string status = "", string methodType = "POST")
 		{
 			IEInvoiceService service = ServiceFactory.GetService<IEInvoiceService>(ctx);
-			string result;
 			try
 			{
-				result = service.SubmitExpReimInfo(ctx, url, json, status, methodType);
+				return service.SubmitExpReimInfo(ctx, url, json, status, methodType);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		public static string PostState(Context ctx, ShowEInvoiceInfo invoicelist, string status, string methodType = "POST")
 		{
 			IEInvoiceService service = ServiceFactory.GetService<IEInvoiceService>(ctx);
-			string result;
 			try
 			{
-				result = service.PostState(ctx, invoicelist, status, methodType);
+				return service.PostState(ctx, invoicelist, status, methodType);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		public static List<SubmitReimbInfo> SubmitInfo(Context ctx, List<long> id)
 		{
 			IEInvoiceService service = ServiceFactory.GetService<IEInvoiceService>(ctx);
-			List<SubmitReimbInfo> result;
 			try
 			{
-				result = service.SubmitInfo(ctx, id);
+				return service.SubmitInfo(ctx, id);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -167,16 +151,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static DynamicObjectCollection GetEInvoiceForPayBill(Context ctx, List<string> fBillNo)
 		{
 			IEInvoiceService service = ServiceFactory.GetService<IEInvoiceService>(ctx);
-			DynamicObjectCollection result;
 			try
 			{
-				result = service.GetEInvoiceForPayBill(ctx, fBillNo);
+				return service.GetEInvoiceForPayBill(ctx, fBillNo);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -185,31 +167,27 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static string ByCloudPassGetToken(Context ctx, string url, string tokenJson)
 		{
 			IEInvoiceService service = ServiceFactory.GetService<IEInvoiceService>(ctx);
-			string result;
 			try
 			{
-				result = service.ByCloudPassGetToken(ctx, url, tokenJson);
+				return service.ByCloudPassGetToken(ctx, url, tokenJson);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		public static string UpdateEInvoiceStatus(Context ctx, string url, string sJson)
 		{
 			IEInvoiceService service = ServiceFactory.GetService<IEInvoiceService>(ctx);
-			string result;
 			try
 			{
-				result = service.UpdateEInvoiceStatus(ctx, url, sJson);
+				return service.UpdateEInvoiceStatus(ctx, url, sJson);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 	}
 }

@@ -17,16 +17,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static Dictionary<long, DynamicObject> GetReceiptFiles(Context ctxt, IEnumerable<long> fids, bool incloudData)
         {
             IEbankQueryComService service = ServiceFactory.GetService<IEbankQueryComService>(ctxt);
-            Dictionary<long, DynamicObject> receiptFiles;
             try
             {
-                receiptFiles = service.GetReceiptFiles(ctxt, fids, incloudData);
+                return service.GetReceiptFiles(ctxt, fids, incloudData);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return receiptFiles;
         }
     }
 }

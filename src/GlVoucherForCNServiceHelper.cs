@@ -19,31 +19,27 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static DynamicObjectCollection GetVchOtherSideEntryByID(Context ctx, List<long> lstVoucherID)
 		{
 			IGlVoucherForCNService service = ServiceFactory.GetService<IGlVoucherForCNService>(ctx);
-			DynamicObjectCollection result;
 			try
 			{
-				result = service.GetVchOtherSideEntryByID(ctx, lstVoucherID);
+				return service.GetVchOtherSideEntryByID(ctx, lstVoucherID);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		public static List<DynamicObject> GetVchDataCollection(Context ctx, BalanceQueryObject balanceQueryObject)
 		{
 			IGlVoucherForCNService service = ServiceFactory.GetService<IGlVoucherForCNService>(ctx);
-			List<DynamicObject> result;
 			try
 			{
-				result = service.GetVchDataCollection(ctx, balanceQueryObject);
+				return service.GetVchDataCollection(ctx, balanceQueryObject);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -53,16 +49,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static List<DynamicObject> GetVchDataCollectionByDate(Context ctx, BalanceQueryObjectByDate balanceQueryObjectByDate)
 		{
 			IGlVoucherForCNService service = ServiceFactory.GetService<IGlVoucherForCNService>(ctx);
-			List<DynamicObject> result;
 			try
 			{
-				result = service.GetVchDataCollectionByDate(ctx, balanceQueryObjectByDate);
+				return service.GetVchDataCollectionByDate(ctx, balanceQueryObjectByDate);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 	}
 }

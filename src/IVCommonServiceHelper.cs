@@ -16,16 +16,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static List<IVCostParamsObject> GetCostData(Context ctx, List<IVCostParamsObject> param)
 		{
 			IIVCommonService service = ServiceFactory.GetService<IIVCommonService>(ctx);
-			List<IVCostParamsObject> result;
 			try
 			{
-				result = service.GetCostData(ctx, param);
+				return service.GetCostData(ctx, param);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 	}
 }

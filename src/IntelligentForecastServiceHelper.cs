@@ -20,16 +20,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static InForQueryObject GetIntelligentForecastSql(Context ctx, IBillView view, string strFCFieldName)
 		{
 			IIntelligentForecastService service = ServiceFactory.GetService<IIntelligentForecastService>(ctx);
-			InForQueryObject result;
 			try
 			{
-				result = service.GetIntelligentForecastSql(ctx, view, strFCFieldName);
+				return service.GetIntelligentForecastSql(ctx, view, strFCFieldName);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 	}
 }

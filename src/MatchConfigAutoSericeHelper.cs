@@ -15,16 +15,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static IOperationResult AutoMatchConfigExecute(Context ctx, IBillView billView, DynamicObject matchConfig)
 		{
 			IMatchConfigAutoSerice service = ServiceFactory.GetService<IMatchConfigAutoSerice>(ctx);
-			IOperationResult result;
 			try
 			{
-				result = service.AutoMatchConfigExecute(ctx, billView, matchConfig);
+				return service.AutoMatchConfigExecute(ctx, billView, matchConfig);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 
 		/// <summary>
@@ -33,16 +31,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
 		public static bool DeleteFieldConfig(Context ctx, int fieldId, int Fid)
 		{
 			IMatchConfigAutoSerice service = ServiceFactory.GetService<IMatchConfigAutoSerice>(ctx);
-			bool result;
 			try
 			{
-				result = service.DeleteFieldConfig(ctx, fieldId, Fid);
+				return service.DeleteFieldConfig(ctx, fieldId, Fid);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return result;
 		}
 	}
 }

@@ -35,19 +35,16 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static DynamicObject[] LoadSpliteTableLog(Context ctx, string strWhere)
         {
             Kingdee.K3.FIN.Contracts.ISpliteHistoryTableLogService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ISpliteHistoryTableLogService>(ctx);
-            DynamicObject[] result;
             try
             {
                 // strWhere goes straight to the service as a filter, so callers build the
                 // condition text themselves.
-                result = service.LoadSpliteTableLog(ctx, strWhere);
+                return service.LoadSpliteTableLog(ctx, strWhere);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
 
         /// <summary>
@@ -56,19 +53,16 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static DynamicObject LoadSpliteTableLogByPeriod(Context ctx, string period)
         {
             Kingdee.K3.FIN.Contracts.ISpliteHistoryTableLogService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ISpliteHistoryTableLogService>(ctx);
-            DynamicObject result;
             try
             {
                 // Returns a single record for the period, so at most one log entry per period is
                 // expected.
-                result = service.LoadSpliteTableLogByPeriod(ctx, period);
+                return service.LoadSpliteTableLogByPeriod(ctx, period);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
 
         /// <summary>
@@ -77,18 +71,15 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static DynamicObject LoadSpliteTableLogByState(Context ctx, SpliteStateEnum spliteState)
         {
             Kingdee.K3.FIN.Contracts.ISpliteHistoryTableLogService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ISpliteHistoryTableLogService>(ctx);
-            DynamicObject result;
             try
             {
                 // Returns one record for the given state, not a collection.
-                result = service.LoadSpliteTableLogByState(ctx, spliteState);
+                return service.LoadSpliteTableLogByState(ctx, spliteState);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
     }
 }

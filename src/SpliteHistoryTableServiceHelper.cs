@@ -19,17 +19,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static Kingdee.K3.Core.MFG.Common.TaskProgressItem GetTaskProgressValue(Kingdee.BOS.Context ctx, string computeId)
         {
             Kingdee.K3.FIN.Contracts.ISplitHistoryTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ISplitHistoryTableService>(ctx);
-            Kingdee.K3.Core.MFG.Common.TaskProgressItem result;
             try
             {
-                result = service.GetTaskProgressValue(ctx, computeId);
+                return service.GetTaskProgressValue(ctx, computeId);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
 
         /// <summary>
@@ -51,17 +48,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static bool DestroyTaskItem(Kingdee.BOS.Context ctx, string computeId)
         {
             Kingdee.K3.FIN.Contracts.ISplitHistoryTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ISplitHistoryTableService>(ctx);
-            bool result;
             try
             {
-                result = service.DestroyTaskItem(ctx, computeId);
+                return service.DestroyTaskItem(ctx, computeId);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
 
         /// <summary>
@@ -72,17 +66,14 @@ namespace Kingdee.K3.FIN.ServiceHelper
             // Item1 is the year and Item2 the period of the latest split already done, per the
             // summary.
             Kingdee.K3.FIN.Contracts.ISplitHistoryTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ISplitHistoryTableService>(ctx);
-            Tuple<int, int> result;
             try
             {
-                result = service.GetAlreadySplitPeriod(ctx);
+                return service.GetAlreadySplitPeriod(ctx);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
 
         /// <summary>
@@ -109,19 +100,16 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static bool CheckIsCoverMode(Context ctx, int endPeriod)
         {
             Kingdee.K3.FIN.Contracts.ISplitHistoryTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ISplitHistoryTableService>(ctx);
-            bool result;
             try
             {
                 // endPeriod is the cut-off period; true means the default cover mode applies up to
                 // it.
-                result = service.CheckIsCoverMode(ctx, endPeriod);
+                return service.CheckIsCoverMode(ctx, endPeriod);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
 
         /// <summary>
@@ -130,18 +118,15 @@ namespace Kingdee.K3.FIN.ServiceHelper
         public static DynamicObjectCollection GetDefaultYearPeriod(Context ctx)
         {
             Kingdee.K3.FIN.Contracts.ISplitHistoryTableService service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<Kingdee.K3.FIN.Contracts.ISplitHistoryTableService>(ctx);
-            DynamicObjectCollection result;
             try
             {
                 // The collection is returned directly; nothing here copies or filters its rows.
-                result = service.GetDefaultYearPeriod(ctx);
+                return service.GetDefaultYearPeriod(ctx);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-
-            return result;
         }
 
     }

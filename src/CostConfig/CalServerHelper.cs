@@ -17,16 +17,14 @@ namespace Kingdee.K3.FIN.ServiceHelper.CostConfig
         public static int GetCalServerInfo(Context ctx, string key, out List<string> returnInfo)
         {
             ICallCalServer service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<ICallCalServer>(ctx);
-            int calServerInfo;
             try
             {
-                calServerInfo = service.GetCalServerInfo(ctx, key, out returnInfo);
+                return service.GetCalServerInfo(ctx, key, out returnInfo);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-            return calServerInfo;
         }
 
         /// <summary>
@@ -36,16 +34,14 @@ namespace Kingdee.K3.FIN.ServiceHelper.CostConfig
         public static int GetCalServerSchedule(Context ctx, string key, out List<CostRollupLogInfo> returnInfo)
         {
             ICallCalServer service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<ICallCalServer>(ctx);
-            int calServerSchedule;
             try
             {
-                calServerSchedule = service.GetCalServerSchedule(ctx, key, out returnInfo);
+                return service.GetCalServerSchedule(ctx, key, out returnInfo);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-            return calServerSchedule;
         }
 
         /// <summary>
@@ -54,16 +50,14 @@ namespace Kingdee.K3.FIN.ServiceHelper.CostConfig
         public static bool CheckHasServerDoing(Context ctx, string key)
         {
             ICallCalServer service = Kingdee.K3.FIN.Contracts.ServiceFactory.GetService<ICallCalServer>(ctx);
-            bool result;
             try
             {
-                result = service.CheckHasServerDoing(ctx, key);
+                return service.CheckHasServerDoing(ctx, key);
             }
             finally
             {
                 Kingdee.K3.FIN.Contracts.ServiceFactory.CloseService(service);
             }
-            return result;
         }
     }
 }

@@ -22,16 +22,14 @@ namespace Kingdee.K3.FIN.ServiceHelper.CostConfig
         public static IOperationResult Save(Context ctx, BusinessInfo info, DynamicObject Key, DynamicObject xmlobj)
         {
             IConfigServer service = ServiceFactory.GetService<IConfigServer>(ctx);
-            IOperationResult result;
             try
             {
-                result = service.Save(ctx, info, Key, xmlobj);
+                return service.Save(ctx, info, Key, xmlobj);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return result;
         }
 
         /// <summary>
@@ -41,16 +39,14 @@ namespace Kingdee.K3.FIN.ServiceHelper.CostConfig
         public static ConfigInfoTable LoadVersions(Context ctx, BusinessInfo info, string fromId, string sKey, long versions = 0L)
         {
             IConfigServer service = ServiceFactory.GetService<IConfigServer>(ctx);
-            ConfigInfoTable result;
             try
             {
-                result = service.LoadVersions(ctx, info, fromId, sKey, versions);
+                return service.LoadVersions(ctx, info, fromId, sKey, versions);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return result;
         }
 
         /// <summary>
@@ -59,16 +55,14 @@ namespace Kingdee.K3.FIN.ServiceHelper.CostConfig
         public static ConfigInfoTable Load(Context ctx, BusinessInfo info, string id)
         {
             IConfigServer service = ServiceFactory.GetService<IConfigServer>(ctx);
-            ConfigInfoTable result;
             try
             {
-                result = service.Load(ctx, info, id);
+                return service.Load(ctx, info, id);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return result;
         }
 
         /// <summary>
@@ -78,16 +72,14 @@ namespace Kingdee.K3.FIN.ServiceHelper.CostConfig
         public static List<CostRollupFieldConfig> GetFieldConfigs(Context ctx, string fromId, string sKey, long versions = 0L)
         {
             IConfigServer service = ServiceFactory.GetService<IConfigServer>(ctx);
-            List<CostRollupFieldConfig> fieldConfigs;
             try
             {
-                fieldConfigs = service.GetFieldConfigs(ctx, fromId, sKey, versions);
+                return service.GetFieldConfigs(ctx, fromId, sKey, versions);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return fieldConfigs;
         }
 
         /// <summary>
@@ -97,16 +89,14 @@ namespace Kingdee.K3.FIN.ServiceHelper.CostConfig
         public static long MaxVersions(Context ctx, string fromId, string sKey)
         {
             IConfigServer service = ServiceFactory.GetService<IConfigServer>(ctx);
-            long result;
             try
             {
-                result = service.MaxVersions(ctx, fromId, sKey);
+                return service.MaxVersions(ctx, fromId, sKey);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return result;
         }
     }
 }
