@@ -32,8 +32,8 @@ namespace Kingdee.K3.FIN.ServiceHelper
 				while (!reader.EndOfStream)
 				{
 					string line = reader.ReadLine();
-					// firstRowLength is 0 while the first line is read, so that line never takes SplitLine's
-					// quick path and is always parsed quote by quote.
+					// firstRowLength is 0 while the first line is read, so that line never takes
+					// SplitLine's quick path and is always parsed quote by quote.
 					string[] fields = this.SplitLine(line, firstRowLength);
 					// Lines whose fields are all blank or whitespace are skipped, so they never
 					// become rows and never set the column count.
